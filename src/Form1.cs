@@ -77,6 +77,7 @@ namespace DateCalculator
                     // Used only when no saved choice exists.
                     string str4 = DetectLanguage(CultureInfo.CurrentCulture);
                     updateLan(Application.StartupPath + "\\languages\\" + str4 + ".ini");
+                    cmbLan.Text = str4;
                 }
                 catch
                 {
@@ -96,9 +97,11 @@ namespace DateCalculator
                     return "繁體中文";
 
                 case "pl":
+                case "pl-PL":
                     return "Polski";
 
                 case "ja":
+                case "ja-JP":
                     return "日本語";
 
                 case "fr":
@@ -118,8 +121,7 @@ namespace DateCalculator
                 case "es-MX":
                     return "español";
             }
-            // Any culture name not matched exactly above, such as "en-GB" or "pl-PL", falls back
-            // to English.
+            // Any culture name not matched exactly above, such as "en-GB", falls back to English.
             return "English";
         }
 
