@@ -1,10 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
-using DateCalculator;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -46,6 +47,17 @@ namespace DateCalculator.Tests
             Raise(Find<PictureBox>(form, "picLan"), "OnClick", EventArgs.Empty);
             Find<ComboBox>(form, "cmbLan").Text = name;
             Raise(Find<Button>(form, "cmdOK"), "OnClick", EventArgs.Empty);
+        }
+
+        private static string[] Calculate(Form1 form)
+        {
+            Raise(Find<Button>(form, "cmdCalc"), "OnClick", EventArgs.Empty);
+            return Find<TextBox>(form, "txtResult").Lines;
+        }
+
+        private static string[] ShortAndLong(DateTime date)
+        {
+            return new[] { date.ToString("d", CultureInfo.CurrentCulture), date.ToString("D", CultureInfo.CurrentCulture) };
         }
 
         [Fact]
@@ -131,6 +143,126 @@ namespace DateCalculator.Tests
             Raise(form, "OnMouseMove", move);
             Assert.Equal("", hint.Text);
             form.Close();
+        }
+
+        [Fact]
+        public void AddTakesMonthsBeforeDaysAndShowsShortAndLongDate()
+        {
+            Form1 form = Open();
+            Find<DateTimePicker>(form, "date1").Value = new DateTime(2023, 1, 30);
+            Find<TextBox>(form, "txtMonth").Text = "1";
+            Find<TextBox>(form, "txtDay").Text = "1";
+            Assert.Equal(ShortAndLong(new DateTime(2023, 3, 1)), Calculate(form));
+            form.Close();
+        }
+
+        [Fact]
+        public void SubtractTakesYearsWeeksAndDaysAway()
+        {
+            Form1 form = Open();
+            Find<ComboBox>(form, "cmbAddSub").SelectedIndex = 1;
+            Find<DateTimePicker>(form, "date1").Value = new DateTime(2024, 3, 20);
+            Find<TextBox>(form, "txtYear").Text = "1";
+            Find<TextBox>(form, "txtWeek").Text = "2";
+            Find<TextBox>(form, "txtDay").Text = "3";
+            Assert.Equal(ShortAndLong(new DateTime(2023, 3, 3)), Calculate(form));
+            form.Close();
+        }
+
+        [Fact]
+        public void EntryCheckTurnsBadTextToZeroAndRewritesNumbers()
+        {
+            Form1 form = Open();
+            Find<DateTimePicker>(form, "date1").Value = new DateTime(2024, 3, 20);
+            string[] boxes = { "txtYear", "txtMonth", "txtWeek", "txtDay" };
+            string[] typed = { "", "abc", "40000", "007" };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                Find<TextBox>(form, boxes[i]).Text = typed[i];
+            }
+            Assert.Equal(ShortAndLong(new DateTime(2024, 3, 27)), Calculate(form));
+            Assert.Equal(new[] { "0", "0", "0", "7" }, boxes.Select(box => Find<TextBox>(form, box).Text));
+            form.Close();
+        }
+
+        [Theory]
+        [InlineData("2020-02-29", "2021-02-28", 0, "0 Year")]
+        [InlineData("2020-02-29", "2021-03-01", 0, "1 Year")]
+        [InlineData("2023-11-20", "2024-02-10", 1, "2 Months")]
+        [InlineData("2024-01-01", "2024-01-14", 2, "1 Week")]
+        [InlineData("2024-01-01", "2024-01-03", 3, "2 Days")]
+        [InlineData("2024-01-01", "2024-01-01T01:00", 4, "1 Hour")]
+        [InlineData("2024-01-01", "2024-01-02", 4, "24 Hours")]
+        [InlineData("2024-01-01", "2024-01-01T00:01", 5, "1 Minute")]
+        [InlineData("2024-01-01", "2024-01-01T00:00:02", 6, "2 Seconds")]
+        public void MeasureCountsWholeUnitsWithSingularBelowTwo(string from, string to, int unit, string expected)
+        {
+            Form1 form = Open();
+            ChooseLanguage(form, "English");
+            Find<ComboBox>(form, "cmbType").SelectedIndex = 0;
+            Find<ComboBox>(form, "cmbUnit").SelectedIndex = unit;
+            Find<DateTimePicker>(form, "date2").Value = DateTime.Parse(from, CultureInfo.InvariantCulture);
+            Find<DateTimePicker>(form, "date1").Value = DateTime.Parse(to, CultureInfo.InvariantCulture);
+            Assert.Equal(new[] { expected }, Calculate(form));
+            form.Close();
+        }
+
+        [Fact]
+        public void EarlierFirstDateShowsTheOrderMessageAndNoResult()
+        {
+            Form1 form = Open();
+            ChooseLanguage(form, "English");
+            Find<ComboBox>(form, "cmbType").SelectedIndex = 0;
+            Find<DateTimePicker>(form, "date1").Value = new DateTime(2024, 1, 1);
+            Find<DateTimePicker>(form, "date2").Value = new DateTime(2024, 1, 2);
+            // The message box is modal: a timer closes it and keeps its caption.
+            string caption = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => !(open is Form1));
+                if (box != null)
+                {
+                    caption = box.Text;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            Calculate(form);
+            timer.Stop();
+            Assert.Equal("Date Order", caption);
+            Assert.Equal("", Find<TextBox>(form, "txtResult").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void HomeIconHandsTheLinkToTheSystem()
+        {
+            // Mono runs an executable found on PATH at the link's own path: this one records that
+            // it was started.
+            string bin = Path.Combine(config, "bin");
+            string script = Path.Combine(bin, "https:", "vendor.example", "calcdate.html");
+            string record = Path.Combine(config, "opened");
+            Directory.CreateDirectory(Path.GetDirectoryName(script));
+            File.WriteAllText(script, "#!/bin/sh\ntouch '" + record + "'\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
+            try
+            {
+                Form1 form = Open();
+                Raise(Find<PictureBox>(form, "picHome"), "OnClick", EventArgs.Empty);
+                for (int wait = 0; wait < 50 && !File.Exists(record); wait++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.True(File.Exists(record));
+                form.Close();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
     }
 }
