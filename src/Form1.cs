@@ -329,33 +329,40 @@ namespace DateCalculator
                 {
                     txtDay.Text = "0";
                 }
-                if (cmbAddSub.SelectedIndex == 1)
+                try
                 {
-                    // Years, then months, then days. AddMonths clips to the month's end, so the
-                    // order matters. From 30 Jan 2023, adding 1 month then 1 day gives 1 Mar,
-                    // while adding 1 day then 1 month gives 28 Feb. A result outside DateTime's
-                    // range makes these calls throw.
-                    DateTime time3 = date1.Value.AddYears(-Convert.ToInt16(txtYear.Text));
-                    time3 = time3.AddMonths(-Convert.ToInt16(txtMonth.Text));
-                    time3 = time3.AddDays((double)(-(Convert.ToInt16(txtWeek.Text) * 7)));
-                    time3 = time3.AddDays((double)-Convert.ToInt16(txtDay.Text));
-                    CultureInfo currentCulture = CultureInfo.CurrentCulture;
-                    // Short date and long date of the current culture go on two lines of the
-                    // multiline result box.
-                    string str = time3.ToString("d", currentCulture);
-                    time3.ToString("D", currentCulture);
-                    txtResult.Text = str + "\r\n" + time3.ToString("D", currentCulture);
+                    if (cmbAddSub.SelectedIndex == 1)
+                    {
+                        // Years, then months, then days. AddMonths clips to the month's end, so the
+                        // order matters. From 30 Jan 2023, adding 1 month then 1 day gives 1 Mar,
+                        // while adding 1 day then 1 month gives 28 Feb. A result outside DateTime's
+                        // range makes these calls throw, and the result box is then left empty.
+                        DateTime time3 = date1.Value.AddYears(-Convert.ToInt16(txtYear.Text));
+                        time3 = time3.AddMonths(-Convert.ToInt16(txtMonth.Text));
+                        time3 = time3.AddDays((double)(-(Convert.ToInt16(txtWeek.Text) * 7)));
+                        time3 = time3.AddDays((double)-Convert.ToInt16(txtDay.Text));
+                        CultureInfo currentCulture = CultureInfo.CurrentCulture;
+                        // Short date and long date of the current culture go on two lines of the
+                        // multiline result box.
+                        string str = time3.ToString("d", currentCulture);
+                        time3.ToString("D", currentCulture);
+                        txtResult.Text = str + "\r\n" + time3.ToString("D", currentCulture);
+                    }
+                    else
+                    {
+                        DateTime time4 = date1.Value.AddYears(Convert.ToInt16(txtYear.Text));
+                        time4 = time4.AddMonths(Convert.ToInt16(txtMonth.Text));
+                        time4 = time4.AddDays((double)(Convert.ToInt16(txtWeek.Text) * 7));
+                        time4 = time4.AddDays((double)Convert.ToInt16(txtDay.Text));
+                        IFormatProvider provider2 = CultureInfo.CurrentCulture;
+                        string str2 = time4.ToString("d", provider2);
+                        time4.ToString("D", provider2);
+                        txtResult.Text = str2 + "\r\n" + time4.ToString("D", provider2);
+                    }
                 }
-                else
+                catch (ArgumentOutOfRangeException)
                 {
-                    DateTime time4 = date1.Value.AddYears(Convert.ToInt16(txtYear.Text));
-                    time4 = time4.AddMonths(Convert.ToInt16(txtMonth.Text));
-                    time4 = time4.AddDays((double)(Convert.ToInt16(txtWeek.Text) * 7));
-                    time4 = time4.AddDays((double)Convert.ToInt16(txtDay.Text));
-                    IFormatProvider provider2 = CultureInfo.CurrentCulture;
-                    string str2 = time4.ToString("d", provider2);
-                    time4.ToString("D", provider2);
-                    txtResult.Text = str2 + "\r\n" + time4.ToString("D", provider2);
+                    txtResult.Text = "";
                 }
             }
         }
@@ -465,8 +472,15 @@ namespace DateCalculator
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // The name in cmbLan may be typed. It is used as a file name under languages.
-            this.updateLan(Application.StartupPath + "\\languages\\" + cmbLan.Text + ".ini");
+            // The name in cmbLan may be typed. It is used as a file name under languages; a name
+            // with no file keeps the texts shown.
+            try
+            {
+                this.updateLan(Application.StartupPath + "\\languages\\" + cmbLan.Text + ".ini");
+            }
+            catch
+            {
+            }
             panelLan.Visible = false;
         }
 

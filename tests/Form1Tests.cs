@@ -90,6 +90,10 @@ namespace DateCalculator.Tests
             Assert.False(panel.Visible);
             Assert.Equal("Jetzt berechnen", Find<Button>(form, "cmdCalc").Text);
             Assert.Equal("Tage", Find<Label>(form, "lblDays").Text);
+            // A typed name with no file keeps the texts shown.
+            ChooseLanguage(form, "Esperanto");
+            Assert.False(panel.Visible);
+            Assert.Equal("Jetzt berechnen", Find<Button>(form, "cmdCalc").Text);
             Raise(Find<PictureBox>(form, "picLan"), "OnClick", EventArgs.Empty);
             Raise(Find<Label>(form, "lblX"), "OnClick", EventArgs.Empty);
             Assert.False(panel.Visible);
@@ -153,6 +157,9 @@ namespace DateCalculator.Tests
             Find<TextBox>(form, "txtMonth").Text = "1";
             Find<TextBox>(form, "txtDay").Text = "1";
             Assert.Equal(ShortAndLong(new DateTime(2023, 3, 1)), Calculate(form));
+            // A result past year 9999 leaves the result box empty.
+            Find<TextBox>(form, "txtYear").Text = "9000";
+            Assert.Empty(Calculate(form));
             form.Close();
         }
 
