@@ -121,7 +121,7 @@ namespace DateCalculator
             this.cmdCalc.TabIndex = 6;
             this.cmdCalc.Text = "Calculate Now";
             this.cmdCalc.UseVisualStyleBackColor = true;
-            this.cmdCalc.Click += new System.EventHandler(this.button1_Click);
+            this.cmdCalc.Click += new System.EventHandler(this.cmdCalc_Click);
             // 
             // lblResult
             // 
@@ -286,7 +286,7 @@ namespace DateCalculator
             this.cmdOK.TabIndex = 1;
             this.cmdOK.Text = "OK";
             this.cmdOK.UseVisualStyleBackColor = true;
-            this.cmdOK.Click += new System.EventHandler(this.button2_Click);
+            this.cmdOK.Click += new System.EventHandler(this.cmdOK_Click);
             // 
             // cmbLan
             // 

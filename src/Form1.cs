@@ -170,7 +170,7 @@ namespace DateCalculator
             cmdOK.Text = lan[0x13];
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdCalc_Click(object sender, EventArgs e)
         {
             if (cmbType.SelectedIndex == 0)
             {
@@ -470,7 +470,7 @@ namespace DateCalculator
             panelLan.Visible = true;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void cmdOK_Click(object sender, EventArgs e)
         {
             // The name in cmbLan may be typed. It is used as a file name under languages; a name
             // with no file keeps the texts shown.
