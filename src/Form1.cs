@@ -160,14 +160,14 @@ namespace DateCalculator
             cmbUnit.Items.Add(lan[9]);
             cmbUnit.Items.Add(lan[10]);
             cmbUnit.SelectedIndex = selectedIndex;
-            lblLan.Text = lan[0x11];
+            lblLan.Text = lan[17];
             lblYears.Text = lan[4];
             lblMonths.Text = lan[5];
             lblWeeks.Text = lan[6];
             lblDays.Text = lan[7];
             lblResult.Text = lan[15];
-            cmdCalc.Text = lan[0x10];
-            cmdOK.Text = lan[0x13];
+            cmdCalc.Text = lan[16];
+            cmdOK.Text = lan[19];
         }
 
         private void cmdCalc_Click(object sender, EventArgs e)
@@ -248,7 +248,7 @@ namespace DateCalculator
                             num5 = span.TotalHours;
                             if (num5 < 2.0)
                             {
-                                txtResult.Text = num5 + " " + lan[0x16];
+                                txtResult.Text = num5 + " " + lan[22];
                             }
                             else
                             {
@@ -261,7 +261,7 @@ namespace DateCalculator
                             num5 = span.TotalMinutes;
                             if (num5 < 2.0)
                             {
-                                txtResult.Text = num5 + " " + lan[0x17];
+                                txtResult.Text = num5 + " " + lan[23];
                             }
                             else
                             {
@@ -274,7 +274,7 @@ namespace DateCalculator
                             num5 = span.TotalSeconds;
                             if (num5 < 2.0)
                             {
-                                txtResult.Text = num5 + " " + lan[0x18];
+                                txtResult.Text = num5 + " " + lan[24];
                             }
                             else
                             {
@@ -442,7 +442,7 @@ namespace DateCalculator
         {
             // Hover hints on the icons. Form1_MouseMove clears them once the pointer is back over
             // the form.
-            lblIntro.Text = lan[0x11];
+            lblIntro.Text = lan[17];
         }
 
         private void Form1_MouseMove(object sender, MouseEventArgs e)
@@ -452,17 +452,17 @@ namespace DateCalculator
 
         private void picHome_MouseMove(object sender, MouseEventArgs e)
         {
-            lblIntro.Text = lan[0x12];
+            lblIntro.Text = lan[18];
         }
 
         private void picHome_MouseEnter(object sender, EventArgs e)
         {
-            lblIntro.Text = lan[0x12];
+            lblIntro.Text = lan[18];
         }
 
         private void picLan_MouseEnter(object sender, EventArgs e)
         {
-            lblIntro.Text = lan[0x11];
+            lblIntro.Text = lan[17];
         }
 
         private void picLan_Click(object sender, EventArgs e)
