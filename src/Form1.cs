@@ -87,7 +87,6 @@ namespace DateCalculator
 
         private static string DetectLanguage(CultureInfo cultureInfo)
         {
-            string str = string.Empty;
             switch (cultureInfo.Name)
             {
                 case "zh-CN":
@@ -225,7 +224,6 @@ namespace DateCalculator
                     else
                     {
                         int num4;
-                        TimeSpan span;
                         double num5;
                         if (cmbUnit.SelectedIndex == 3)
                         {
@@ -242,10 +240,9 @@ namespace DateCalculator
                         }
                         else if (cmbUnit.SelectedIndex == 4)
                         {
-                            span = (TimeSpan)(time - time2);
                             // A fractional value, printed in the default double format of the
                             // current culture.
-                            num5 = span.TotalHours;
+                            num5 = (time - time2).TotalHours;
                             if (num5 < 2.0)
                             {
                                 txtResult.Text = num5 + " " + lan[22];
@@ -257,8 +254,7 @@ namespace DateCalculator
                         }
                         else if (cmbUnit.SelectedIndex == 5)
                         {
-                            span = (TimeSpan)(time - time2);
-                            num5 = span.TotalMinutes;
+                            num5 = (time - time2).TotalMinutes;
                             if (num5 < 2.0)
                             {
                                 txtResult.Text = num5 + " " + lan[23];
@@ -270,8 +266,7 @@ namespace DateCalculator
                         }
                         else if (cmbUnit.SelectedIndex == 6)
                         {
-                            span = (TimeSpan)(time - time2);
-                            num5 = span.TotalSeconds;
+                            num5 = (time - time2).TotalSeconds;
                             if (num5 < 2.0)
                             {
                                 txtResult.Text = num5 + " " + lan[24];
@@ -286,14 +281,11 @@ namespace DateCalculator
             }
             else
             {
-                short num6;
                 try
                 {
-                    TextBox box1 = txtYear;
                     // Text that is empty, not a number, or outside -32768 to 32767 becomes "0".
                     // Valid text is rewritten in normal form, so "007" becomes "7".
-                    num6 = Convert.ToInt16(txtYear.Text);
-                    box1.Text = num6.ToString();
+                    txtYear.Text = Convert.ToInt16(txtYear.Text).ToString();
                 }
                 catch
                 {
@@ -301,9 +293,7 @@ namespace DateCalculator
                 }
                 try
                 {
-                    TextBox box2 = txtMonth;
-                    num6 = Convert.ToInt16(txtMonth.Text);
-                    box2.Text = num6.ToString();
+                    txtMonth.Text = Convert.ToInt16(txtMonth.Text).ToString();
                 }
                 catch
                 {
@@ -311,9 +301,7 @@ namespace DateCalculator
                 }
                 try
                 {
-                    TextBox box3 = txtWeek;
-                    num6 = Convert.ToInt16(txtWeek.Text);
-                    box3.Text = num6.ToString();
+                    txtWeek.Text = Convert.ToInt16(txtWeek.Text).ToString();
                 }
                 catch
                 {
@@ -321,9 +309,7 @@ namespace DateCalculator
                 }
                 try
                 {
-                    TextBox box4 = txtDay;
-                    num6 = Convert.ToInt16(txtDay.Text);
-                    box4.Text = num6.ToString();
+                    txtDay.Text = Convert.ToInt16(txtDay.Text).ToString();
                 }
                 catch
                 {
@@ -339,25 +325,21 @@ namespace DateCalculator
                         // range makes these calls throw, and the result box is then left empty.
                         DateTime time3 = date1.Value.AddYears(-Convert.ToInt16(txtYear.Text));
                         time3 = time3.AddMonths(-Convert.ToInt16(txtMonth.Text));
-                        time3 = time3.AddDays((double)(-(Convert.ToInt16(txtWeek.Text) * 7)));
-                        time3 = time3.AddDays((double)-Convert.ToInt16(txtDay.Text));
+                        time3 = time3.AddDays(-(Convert.ToInt16(txtWeek.Text) * 7));
+                        time3 = time3.AddDays(-Convert.ToInt16(txtDay.Text));
                         CultureInfo currentCulture = CultureInfo.CurrentCulture;
                         // Short date and long date of the current culture go on two lines of the
                         // multiline result box.
-                        string str = time3.ToString("d", currentCulture);
-                        time3.ToString("D", currentCulture);
-                        txtResult.Text = str + "\r\n" + time3.ToString("D", currentCulture);
+                        txtResult.Text = time3.ToString("d", currentCulture) + "\r\n" + time3.ToString("D", currentCulture);
                     }
                     else
                     {
                         DateTime time4 = date1.Value.AddYears(Convert.ToInt16(txtYear.Text));
                         time4 = time4.AddMonths(Convert.ToInt16(txtMonth.Text));
-                        time4 = time4.AddDays((double)(Convert.ToInt16(txtWeek.Text) * 7));
-                        time4 = time4.AddDays((double)Convert.ToInt16(txtDay.Text));
-                        IFormatProvider provider2 = CultureInfo.CurrentCulture;
-                        string str2 = time4.ToString("d", provider2);
-                        time4.ToString("D", provider2);
-                        txtResult.Text = str2 + "\r\n" + time4.ToString("D", provider2);
+                        time4 = time4.AddDays(Convert.ToInt16(txtWeek.Text) * 7);
+                        time4 = time4.AddDays(Convert.ToInt16(txtDay.Text));
+                        CultureInfo currentCulture = CultureInfo.CurrentCulture;
+                        txtResult.Text = time4.ToString("d", currentCulture) + "\r\n" + time4.ToString("D", currentCulture);
                     }
                 }
                 catch (ArgumentOutOfRangeException)
