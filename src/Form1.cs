@@ -173,10 +173,10 @@ namespace DateCalculator
         {
             if (cmbType.SelectedIndex == 0)
             {
-                DateTime time = date1.Value;
-                DateTime time2 = date2.Value;
+                DateTime endDate = date1.Value;
+                DateTime startDate = date2.Value;
                 // date1 must be the later date, so every result below is zero or positive.
-                if (time < time2)
+                if (endDate < startDate)
                 {
                     MessageBox.Show(this, lan[20], lan[21]);
                 }
@@ -186,94 +186,94 @@ namespace DateCalculator
                     // disables it.
                     if (cmbUnit.SelectedIndex == 0)
                     {
-                        int num = GetYearsBetweenDates(time, time2);
+                        int years = GetYearsBetweenDates(endDate, startDate);
                         // Counts of 0 and 1 take the singular text, so 0 gives "0" plus lan[11].
-                        if (num < 2)
+                        if (years < 2)
                         {
-                            txtResult.Text = num + " " + lan[11];
+                            txtResult.Text = years + " " + lan[11];
                         }
                         else
                         {
-                            txtResult.Text = num + " " + lan[4];
+                            txtResult.Text = years + " " + lan[4];
                         }
                     }
                     else if (cmbUnit.SelectedIndex == 1)
                     {
-                        int num2 = GetMonthsBetweenDates(time, time2);
-                        if (num2 < 2)
+                        int months = GetMonthsBetweenDates(endDate, startDate);
+                        if (months < 2)
                         {
-                            txtResult.Text = num2 + " " + lan[12];
+                            txtResult.Text = months + " " + lan[12];
                         }
                         else
                         {
-                            txtResult.Text = num2 + " " + lan[5];
+                            txtResult.Text = months + " " + lan[5];
                         }
                     }
                     else if (cmbUnit.SelectedIndex == 2)
                     {
-                        int num3 = GetWeeksBetweenDates(time, time2);
-                        if (num3 < 2)
+                        int weeks = GetWeeksBetweenDates(endDate, startDate);
+                        if (weeks < 2)
                         {
-                            txtResult.Text = num3 + " " + lan[13];
+                            txtResult.Text = weeks + " " + lan[13];
                         }
                         else
                         {
-                            txtResult.Text = num3 + " " + lan[6];
+                            txtResult.Text = weeks + " " + lan[6];
                         }
                     }
                     else
                     {
-                        int num4;
-                        double num5;
+                        int days;
+                        double total;
                         if (cmbUnit.SelectedIndex == 3)
                         {
                             // TimeSpan.Days truncates, so 1 day 23 hours counts as 1.
-                            num4 = (time - time2).Days;
-                            if (num4 < 2)
+                            days = (endDate - startDate).Days;
+                            if (days < 2)
                             {
-                                txtResult.Text = num4 + " " + lan[14];
+                                txtResult.Text = days + " " + lan[14];
                             }
                             else
                             {
-                                txtResult.Text = num4 + " " + lan[7];
+                                txtResult.Text = days + " " + lan[7];
                             }
                         }
                         else if (cmbUnit.SelectedIndex == 4)
                         {
                             // A fractional value, printed in the default double format of the
                             // current culture.
-                            num5 = (time - time2).TotalHours;
-                            if (num5 < 2.0)
+                            total = (endDate - startDate).TotalHours;
+                            if (total < 2.0)
                             {
-                                txtResult.Text = num5 + " " + lan[22];
+                                txtResult.Text = total + " " + lan[22];
                             }
                             else
                             {
-                                txtResult.Text = num5 + " " + lan[8];
+                                txtResult.Text = total + " " + lan[8];
                             }
                         }
                         else if (cmbUnit.SelectedIndex == 5)
                         {
-                            num5 = (time - time2).TotalMinutes;
-                            if (num5 < 2.0)
+                            total = (endDate - startDate).TotalMinutes;
+                            if (total < 2.0)
                             {
-                                txtResult.Text = num5 + " " + lan[23];
+                                txtResult.Text = total + " " + lan[23];
                             }
                             else
                             {
-                                txtResult.Text = num5 + " " + lan[9];
+                                txtResult.Text = total + " " + lan[9];
                             }
                         }
                         else if (cmbUnit.SelectedIndex == 6)
                         {
-                            num5 = (time - time2).TotalSeconds;
-                            if (num5 < 2.0)
+                            total = (endDate - startDate).TotalSeconds;
+                            if (total < 2.0)
                             {
-                                txtResult.Text = num5 + " " + lan[24];
+                                txtResult.Text = total + " " + lan[24];
                             }
                             else
                             {
-                                txtResult.Text = num5 + " " + lan[10];
+                                txtResult.Text = total + " " + lan[10];
                             }
                         }
                     }
@@ -323,23 +323,23 @@ namespace DateCalculator
                         // order matters. From 30 Jan 2023, adding 1 month then 1 day gives 1 Mar,
                         // while adding 1 day then 1 month gives 28 Feb. A result outside DateTime's
                         // range makes these calls throw, and the result box is then left empty.
-                        DateTime time3 = date1.Value.AddYears(-Convert.ToInt16(txtYear.Text));
-                        time3 = time3.AddMonths(-Convert.ToInt16(txtMonth.Text));
-                        time3 = time3.AddDays(-(Convert.ToInt16(txtWeek.Text) * 7));
-                        time3 = time3.AddDays(-Convert.ToInt16(txtDay.Text));
+                        DateTime result = date1.Value.AddYears(-Convert.ToInt16(txtYear.Text));
+                        result = result.AddMonths(-Convert.ToInt16(txtMonth.Text));
+                        result = result.AddDays(-(Convert.ToInt16(txtWeek.Text) * 7));
+                        result = result.AddDays(-Convert.ToInt16(txtDay.Text));
                         CultureInfo currentCulture = CultureInfo.CurrentCulture;
                         // Short date and long date of the current culture go on two lines of the
                         // multiline result box.
-                        txtResult.Text = time3.ToString("d", currentCulture) + "\r\n" + time3.ToString("D", currentCulture);
+                        txtResult.Text = result.ToString("d", currentCulture) + "\r\n" + result.ToString("D", currentCulture);
                     }
                     else
                     {
-                        DateTime time4 = date1.Value.AddYears(Convert.ToInt16(txtYear.Text));
-                        time4 = time4.AddMonths(Convert.ToInt16(txtMonth.Text));
-                        time4 = time4.AddDays(Convert.ToInt16(txtWeek.Text) * 7);
-                        time4 = time4.AddDays(Convert.ToInt16(txtDay.Text));
+                        DateTime result = date1.Value.AddYears(Convert.ToInt16(txtYear.Text));
+                        result = result.AddMonths(Convert.ToInt16(txtMonth.Text));
+                        result = result.AddDays(Convert.ToInt16(txtWeek.Text) * 7);
+                        result = result.AddDays(Convert.ToInt16(txtDay.Text));
                         CultureInfo currentCulture = CultureInfo.CurrentCulture;
-                        txtResult.Text = time4.ToString("d", currentCulture) + "\r\n" + time4.ToString("D", currentCulture);
+                        txtResult.Text = result.ToString("d", currentCulture) + "\r\n" + result.ToString("D", currentCulture);
                     }
                 }
                 catch (ArgumentOutOfRangeException)
